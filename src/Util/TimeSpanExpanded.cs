@@ -1,0 +1,32 @@
+using System;
+
+namespace Util
+{
+    public static class TimeSpanExpanded
+    {
+        /// <summary>
+        /// Hours are shown mod 24 with days dropped, e.g. 1 day 2:03:04 gives "02:03:04"; negative
+        /// spans have no sign.
+        /// </summary>
+        public static string ToStringStandard(this System.TimeSpan ts)
+        {
+            return ts.ToString("hh\\:mm\\:ss");
+        }
+
+        public static string ToStringWide(this System.TimeSpan ts)
+        {
+            // Escaped separators keep their spaces: 1:02:03 gives "01 : 02 : 03".
+            return ts.ToString(@"hh \: mm \: ss");
+        }
+
+        public static string ToStringMs(this System.TimeSpan ts)
+        {
+            return ts.ToString("hh\\:mm\\:ss\\.fff");
+        }
+
+        public static string ToStringMsWide(this System.TimeSpan ts)
+        {
+            return ts.ToString(@"hh \: mm \: ss \. fff");
+        }
+    }
+}

@@ -377,7 +377,7 @@ namespace AutoNLFormatter {
         // The encoding is passed by ref, so whatever value ReadTextFile leaves in it is the one
         // used when the file is written back.
         Util.TextFileProcess.eEncoding encode = Util.TextFileProcess.eEncoding.E_ENC_SJIS;
-        string txt = Util.TextFileProcess.ReadTextFile(fileInfo.FileName, ref encode);
+        string txt = Util.TextFileProcess.ReadTextFile(fileInfo.FileName, ref encode, true);
 
         // 改行コード修正
         string dstNlCode = m_Dic_NewLineChar[Util.UiControlProc.GetCheckedRadioButton(groupBox1)];

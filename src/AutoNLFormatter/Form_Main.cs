@@ -393,8 +393,9 @@ namespace AutoNLFormatter {
 
         if (checkBox_EmergencyAbort.Checked) {
           msg = fileRawName + " 処理中に異常が発生しました。中断します。";
-          // When this is thrown, it fails the task, and the exception surfaces through
-          // Task.WhenAll in button_Execute_Click, where abort is set.
+          // Abort is set here so that the other workers stop before their next file. The thrown
+          // exception fails this task and surfaces through Task.WhenAll in button_Execute_Click.
+          m_Sig_Abort = true;
           throw new Exception(msg);
         }
       }

@@ -111,9 +111,12 @@ namespace AutoNLFormatter.Tests {
 
     [Fact]
     public void FailedFile_StopsRunOnlyWhenEmergencyAbortIsChecked() {
+      // Two workers: when bad.c fails, the other one stops too instead of going through the queue.
+      File.WriteAllText("config.xml", "<Settings><Threads>2</Threads></Settings>");
       // A UTF-8 BOM followed by bytes that are not UTF-8 cannot be read.
       Data("bad.c", new byte[] { 0xEF, 0xBB, 0xBF, 0xFF, 0xFE, 0x0D, 0x0A });
-      var good = Enumerable.Range(0, 3).Select(i => Data(i + ".c", "x\r\n")).ToArray();
+      // The files of a subfolder are queued after bad.c.
+      var good = Enumerable.Range(0, 20).Select(i => Data("sub/" + i + ".c", "x\r\n")).ToArray();
       Find<RadioButton>("radioButton_Lf").Checked = true;
       TextBox log = Find<TextBox>("textBox_Progress");
 
@@ -122,14 +125,15 @@ namespace AutoNLFormatter.Tests {
       Assert.Equal(new[] { "確認", "エラー", "情報" }, m_Boxes);
       Assert.Contains("bad.c : 異常発生", log.Text);
       Assert.EndsWith("中断\r\n", log.Text);
-      Assert.NotEqual("4", Find<Label>("label_ProcessedFiles").Text);
+      Assert.NotEqual("21", Find<Label>("label_ProcessedFiles").Text);
+      Assert.Contains(good, f => File.ReadAllText(f).Contains("\r\n"));
 
       m_Boxes.Clear();
       Find<CheckBox>("checkBox_EmergencyAbort").Checked = false;
       Run(Click("button_Execute"), Answer(DialogResult.Yes), Answer(DialogResult.OK));
       Assert.Equal(new[] { "確認", "情報" }, m_Boxes);
       Assert.EndsWith("処理完了\r\n", log.Text);
-      Assert.Equal("4", Find<Label>("label_ProcessedFiles").Text);
+      Assert.Equal("21", Find<Label>("label_ProcessedFiles").Text);
       Assert.All(good, f => Assert.Equal("x\n", File.ReadAllText(f)));
     }
 

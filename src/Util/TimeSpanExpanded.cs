@@ -15,8 +15,8 @@ namespace Util
 
         public static string ToStringWide(this System.TimeSpan ts)
         {
-            // Escaped separators keep their spaces: 1:02:03 gives "01 : 02 : 03".
-            return ts.ToString(@"hh \: mm \: ss");
+            // Spaces are escaped like the separators: 1:02:03 gives "01 : 02 : 03".
+            return ts.ToString(@"hh\ \:\ mm\ \:\ ss");
         }
 
         public static string ToStringMs(this System.TimeSpan ts)
@@ -26,7 +26,7 @@ namespace Util
 
         public static string ToStringMsWide(this System.TimeSpan ts)
         {
-            return ts.ToString(@"hh \: mm \: ss \. fff");
+            return ts.ToString(@"hh\ \:\ mm\ \:\ ss\ \.\ fff");
         }
     }
 }

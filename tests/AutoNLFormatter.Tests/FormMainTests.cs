@@ -173,6 +173,13 @@ namespace AutoNLFormatter.Tests {
       Assert.Equal(3, LoadConfig().Threads);
     }
 
+    [Fact]
+    public void TimeSpanExpanded_WideFormatsSpaceTheSeparators() {
+      var ts = new TimeSpan(0, 1, 2, 3, 4);
+      Assert.Equal("01 : 02 : 03", Util.TimeSpanExpanded.ToStringWide(ts));
+      Assert.Equal("01 : 02 : 03 . 004", Util.TimeSpanExpanded.ToStringMsWide(ts));
+    }
+
     #region helpers
     private string Data(string name, string text) {
       return Data(name, Encoding.UTF8.GetBytes(text));

@@ -137,10 +137,11 @@ namespace AutoNLFormatter {
         return;
       }
 
-      // Opens the gate so that workers held by Pause wake up, check m_Sig_Abort and return instead
-      // of waiting forever.
-      m_Sig_Active.Signal();
+      // Sets abort first, then opens the gate so that workers held by Pause wake up, see it and
+      // return instead of waiting forever. Resume leaves the gate alone when the run has ended
+      // while the box was open.
       m_Sig_Abort = true;
+      Resume();
     }
 
     // 閉じる

@@ -107,6 +107,23 @@ namespace AutoNLFormatter.Tests {
       Assert.Equal(new[] { "確認", "確認", "情報" }, m_Boxes);
       Assert.EndsWith("中断\r\n", log.Text);
       Assert.Contains(files, f => File.ReadAllText(f).Contains("\r\n"));
+
+      // 中断 while the last file is in work: the run ends while its box is open, and Yes comes
+      // after that. The next run still starts.
+      string last = Data("one/a.c", "x\r\n");
+      bool clickedLast = false;
+      log.TextChanged += (s, e) => {
+        if (!clickedLast && log.Text.Contains("a.c : 処理開始")) {
+          clickedLast = true;
+          Click("button_Abort")();
+        }
+      };
+      m_Boxes.Clear();
+      Run(Set("textBox_TargetFolder", Path.GetDirectoryName(last)), Click("button_Execute"), Answer(DialogResult.Yes),
+        () => log.Text.EndsWith("処理完了\r\n"), Answer(DialogResult.Yes), Answer(DialogResult.OK),
+        Click("button_Execute"), Answer(DialogResult.Yes), Answer(DialogResult.OK));
+      Assert.Equal(new[] { "確認", "確認", "情報", "確認", "情報" }, m_Boxes);
+      Assert.EndsWith("処理完了\r\n", log.Text);
     }
 
     [Fact]

@@ -151,6 +151,11 @@ namespace AutoNLFormatter {
     
     // 対象フォルダ変更
     private void textBox_TargetFolder_TextChanged(object sender, EventArgs e) {
+      // The totals and counters of an active run are kept; the next 実行 scans the folder anew.
+      if (m_Sig_Processing) {
+        return;
+      }
+
       List<CFileInfo> list = InspectFolder();
       button_Execute.Enabled = list != null && list.Count > 0;
     }
@@ -318,7 +323,7 @@ namespace AutoNLFormatter {
       float elapsed = 0;
       // Gives zero until something is processed, which avoids dividing by zero.
       if (m_Size_Processed > 0 && m_Size_Processed <= m_Size_Total) {
-        elapsed = m_Stopwatch.ElapsedTicks;
+        elapsed = m_Stopwatch.Elapsed.Ticks;
         // Remaining time scales the elapsed time by the unprocessed share. For example, 30 s
         // elapsed with 100 of 400 bytes done gives 30 × (400/100 − 1) = 90 s.
         elapsed *= (float)m_Size_Total / m_Size_Processed - 1;

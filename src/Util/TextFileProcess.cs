@@ -97,11 +97,10 @@ namespace Util
         public static string ReadTextFile(string fileName, Encoding encoding)
         {
             // A null encoding lets StreamReader use UTF-8 with its own BOM detection.
-            StreamReader sr = (encoding == null) ? new StreamReader(fileName) : new StreamReader(fileName, encoding);
-            string ret = sr.ReadToEnd();
-            sr.Close();
-
-            return ret;
+            using (StreamReader sr = (encoding == null) ? new StreamReader(fileName) : new StreamReader(fileName, encoding))
+            {
+                return sr.ReadToEnd();
+            }
         }
 
         public static void WriteTextFile(string fileName, string str, eEncoding encoding = eEncoding.E_ENC_UTF8, string newLine = null)
@@ -132,7 +131,7 @@ namespace Util
 
         public static StreamWriter OpenTextFileToWrite(string fileName, Encoding encoding, bool append = false, string newLine = null)
         {
-            StreamWriter sw = new StreamWriter(fileName, append, encoding);
+            StreamWriter sw = (encoding == null) ? new StreamWriter(fileName, append) : new StreamWriter(fileName, append, encoding);
 
             if (newLine != null)
             {

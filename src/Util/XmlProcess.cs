@@ -16,10 +16,10 @@ namespace Util
 
             try
             {
-                // If Deserialize throws, the reader is left open until collected.
-                StreamReader sr = new StreamReader(filename, new UTF8Encoding(false));
-                target = (T)serializer.Deserialize(sr);
-                sr.Close();
+                using (StreamReader sr = new StreamReader(filename, new UTF8Encoding(false)))
+                {
+                    target = (T)serializer.Deserialize(sr);
+                }
             }
             catch
             {

@@ -18,8 +18,7 @@ namespace Util
         /// </summary>
         public static string Match(string target, string pattern)
         {
-            Match match = Regex.Match(target, pattern);
-            return match.Value.ToString();
+            return Regex.Match(target, pattern).Value;
         }
 
         /// <summary>
@@ -33,7 +32,7 @@ namespace Util
 
             foreach (Match match in mc)
             {
-                matchStringes.Add(match.Value.ToString());
+                matchStringes.Add(match.Value);
             }
 
             return matchStringes.ToArray();

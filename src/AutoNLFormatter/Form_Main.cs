@@ -328,9 +328,7 @@ namespace AutoNLFormatter {
         // elapsed with 100 of 400 bytes done gives 30 × (400/100 − 1) = 90 s.
         elapsed *= (float)m_Size_Total / m_Size_Processed - 1;
       }
-      TimeSpan remain = new TimeSpan((long)elapsed);
-
-      return remain;
+      return new TimeSpan((long)elapsed);
     }
 
     // 一時停止
